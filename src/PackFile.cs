@@ -22,11 +22,11 @@ namespace UpdateSDK
         /// The array reference is stored as given, not copied, so later writes to the caller's
         /// array show through Data. No argument is checked.
         /// </summary>
-        public PackFile(string fileName, byte[] data, string opration, string fileType, string filePath)
+        public PackFile(string fileName, byte[] data, string operation, string fileType, string filePath)
         {
             _FileName = fileName;
             _Data = data;
-            _Operation = opration;
+            _Operation = operation;
             _FilePath = filePath;
             _FileType = fileType;
         }
